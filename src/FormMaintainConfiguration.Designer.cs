@@ -1,5 +1,3 @@
-using Translate;
-
 namespace PhotoMarathon
 {
     partial class FormMaintainConfiguration

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Xml;
 using System.IO;
-using Translate;
 
 namespace PhotoMarathon
 {
@@ -58,7 +57,7 @@ namespace PhotoMarathon
         private void FindLanguageFiles()
         {
             List<string> languages = new List<string>();
-            string[] translationFiles = Directory.GetFiles(Shared.ConfigApplicationPath + "TranslationFiles\\", "*.xml", SearchOption.TopDirectoryOnly);
+            string[] translationFiles = Directory.GetFiles(Shared.ConfigApplicationPath + "TranslationFiles/", "*.xml", SearchOption.TopDirectoryOnly);
             if (translationFiles.Length > 0)
             {
                 foreach (var file in translationFiles)
@@ -91,7 +90,7 @@ namespace PhotoMarathon
             xmlDoc.XmlResolver = null;
             try
             {
-                xmlDoc.Load(Shared.ConfigApplicationPath + "ConfigFiles\\photomarathon.xml");
+                xmlDoc.Load(Shared.ConfigApplicationPath + "ConfigFiles/photomarathon.xml");
 
                 xmlBaseNode = xmlDoc.GetElementsByTagName(nodeName);
                 // Item(0) is null when the tag is absent, so the next line then throws a
@@ -129,7 +128,7 @@ namespace PhotoMarathon
                 {
                     // File.Delete does nothing when the file does not exist, so this only fails on
                     // access or path errors.
-                    File.Delete(Shared.ConfigApplicationPath + "ConfigFiles\\photomarathon.xml");
+                    File.Delete(Shared.ConfigApplicationPath + "ConfigFiles/photomarathon.xml");
                 }
                 catch (Exception ex)
                 {
@@ -138,7 +137,7 @@ namespace PhotoMarathon
                 }
                 // The file is recreated from scratch, so every key the loader reads must be
                 // written below or the next load will fail on it.
-                textWriter = new XmlTextWriter(Shared.ConfigApplicationPath + "ConfigFiles\\photomarathon.xml", null);
+                textWriter = new XmlTextWriter(Shared.ConfigApplicationPath + "ConfigFiles/photomarathon.xml", null);
                 textWriter.Formatting = Formatting.Indented;
                 textWriter.WriteStartDocument();
                 textWriter.WriteComment("This file is auto-generated. Do not change directly, unless you know what you are doing");
@@ -158,10 +157,10 @@ namespace PhotoMarathon
                 textWriter.WriteString(textBoxRename.Text.ToString());
                 textWriter.WriteEndElement();
 
-                // Paths are stored with a trailing backslash so callers can append file and folder
+                // Paths are stored with a trailing slash so callers can append file and folder
                 // names directly.
-                if (!textBoxPictures.Text.EndsWith("\\"))
-                    textBoxPictures.Text = textBoxPictures.Text + "\\";
+                if (!textBoxPictures.Text.EndsWith("/"))
+                    textBoxPictures.Text = textBoxPictures.Text + "/";
 
                 textWriter.WriteStartElement("picturespath", "");
                 textWriter.WriteString(textBoxPictures.Text);
@@ -175,8 +174,8 @@ namespace PhotoMarathon
                 textWriter.WriteString(checkBoxAsk.Checked.ToString());
                 textWriter.WriteEndElement();
 
-                if (!textBoxGalleries.Text.EndsWith("\\"))
-                    textBoxGalleries.Text = textBoxGalleries.Text + "\\";
+                if (!textBoxGalleries.Text.EndsWith("/"))
+                    textBoxGalleries.Text = textBoxGalleries.Text + "/";
 
                 textWriter.WriteStartElement("galleriespath", "");
                 textWriter.WriteString(textBoxGalleries.Text);
@@ -205,15 +204,15 @@ namespace PhotoMarathon
 
         private void buttonSelectPicturesPath_Click(object sender, EventArgs e)
         {
-            // Starting at My Computer lets the user pick any drive. The trailing backslash is
+            // Starting at My Computer lets the user pick any drive. The trailing slash is
             // added to match the form the save method writes.
             folderBrowserDialog1.RootFolder = Environment.SpecialFolder.MyComputer;
             DialogResult result = folderBrowserDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
                 textBoxPictures.Text = folderBrowserDialog1.SelectedPath.ToString();
-                if (!textBoxPictures.Text.EndsWith("\\"))
-                    textBoxPictures.Text = textBoxPictures.Text + "\\";
+                if (!textBoxPictures.Text.EndsWith("/"))
+                    textBoxPictures.Text = textBoxPictures.Text + "/";
             }
         }
 
@@ -224,8 +223,8 @@ namespace PhotoMarathon
             if (result == DialogResult.OK)
             {
                 textBoxGalleries.Text = folderBrowserDialog1.SelectedPath.ToString();
-                if (!textBoxGalleries.Text.EndsWith("\\"))
-                    textBoxGalleries.Text = textBoxGalleries.Text + "\\";
+                if (!textBoxGalleries.Text.EndsWith("/"))
+                    textBoxGalleries.Text = textBoxGalleries.Text + "/";
             }
         }
     }

@@ -126,7 +126,7 @@ namespace PhotoMarathon
 			        {
 			            // The file is deleted before it is rewritten; if the writer below then
 			            // fails, no rules file remains.
-			            File.Delete(Shared.ConfigApplicationPath + @"ConfigFiles\rules.xml");
+			            File.Delete(Shared.ConfigApplicationPath + @"ConfigFiles/rules.xml");
 			        }
 			        catch (Exception err)
 			        {
@@ -135,7 +135,7 @@ namespace PhotoMarathon
 			            throw err;
 			        }
 					//Create new rules.xml
-					XmlTextWriter xmlt = new XmlTextWriter(Shared.ConfigApplicationPath + @"ConfigFiles\rules.xml", null);
+					XmlTextWriter xmlt = new XmlTextWriter(Shared.ConfigApplicationPath + @"ConfigFiles/rules.xml", null);
 					xmlt.Formatting = Formatting.Indented;
 					xmlt.WriteStartDocument();
 					

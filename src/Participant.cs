@@ -63,6 +63,7 @@ namespace PhotoMarathon
         public void AddPicture(Picture pict)
         {
             _participantPictures.Add(pict);
+            _participantPicturesOriginalOrder.Add(pict);
         }
 
         public ArrayList ParticipantPictures
@@ -88,8 +89,8 @@ namespace PhotoMarathon
             _actualDateTime = overriddenDateTime;
 
             _photomarathon = photoMarathon;
-            // The folder name is the padded number, so participant 7 lands in "...\0007\".
-            _participantPath = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "\\";
+            // The folder name is the padded number, so participant 7 lands in ".../0007/".
+            _participantPath = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/";
             #endregion
 
 
@@ -110,7 +111,13 @@ namespace PhotoMarathon
                 // Sorting happens before renaming, so the sequence numbers in $S follow the sorted
                 // order.
                 if (Rule.sortByDateTime)
+                {
                     _participantPictures.Sort();
+                    // The list counts as reordered only when the dates no longer come in the card's order.
+                    for (int i = 0; i < _participantPictures.Count; i++)
+                        if (((Picture)_participantPictures[i]).PictureExif.DateTime != ((Picture)_participantPicturesOriginalOrder[i]).PictureExif.DateTime)
+                            _listOrderChanged = true;
+                }
                 #endregion
 
                 renameFiles();
@@ -268,8 +275,8 @@ namespace PhotoMarathon
 
                 // Expects the file already to be in the participant folder under its current
                 // NewFileName.
-                string OrgFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "\\" + pict.NewFileName;
-                String NewFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "\\" + newFileName + ".jpg";
+                string OrgFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/" + pict.NewFileName;
+                String NewFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/" + newFileName + ".jpg";
                 // File.Move throws if a file with the new name already exists in the folder.
                 File.Move(OrgFilename, NewFilename);
 
@@ -283,7 +290,7 @@ namespace PhotoMarathon
         private void createThumbs()
         {
             // Thumbnails go in the galleries path, one folder per padded participant number.
-            string thumbDir = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + participantNumberString + "\\";
+            string thumbDir = Shared.ConfigGalleriesPath(photomarathon.SplitDir) + participantNumberString + "/";
 
             try
             {
@@ -300,7 +307,7 @@ namespace PhotoMarathon
 
             foreach (Picture pict in ParticipantPictures)
             {
-                string orgFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "\\" + pict.NewFileName;
+                string orgFilename = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/" + pict.NewFileName;
                 string newFilename = thumbDir + pict.NewFileName;
                 // Thumbnail size comes from thumbsize. That setting is reread for each picture.
                 pict.CreateThumbnail(orgFilename, newFilename, Shared.ConfigThumbPixels);

@@ -48,17 +48,17 @@ namespace PhotoMarathon
 			
 			if (Shared.Split)
 			{
-				if (!Directory.Exists(Shared.ConfigPicturesPath("") + "\\12"))
-		        	Directory.CreateDirectory(Shared.ConfigPicturesPath("") + "\\12");
+				if (!Directory.Exists(Shared.ConfigPicturesPath("") + "/12"))
+		        	Directory.CreateDirectory(Shared.ConfigPicturesPath("") + "/12");
 				
-				if (!Directory.Exists(Shared.ConfigPicturesPath("") + "\\24"))
-		        	Directory.CreateDirectory(Shared.ConfigPicturesPath("") + "\\24");
+				if (!Directory.Exists(Shared.ConfigPicturesPath("") + "/24"))
+		        	Directory.CreateDirectory(Shared.ConfigPicturesPath("") + "/24");
 		        
-		        if (!Directory.Exists(Shared.ConfigGalleriesPath("") + "\\12"))
-		        	Directory.CreateDirectory(Shared.ConfigGalleriesPath("") + "\\12");
+		        if (!Directory.Exists(Shared.ConfigGalleriesPath("") + "/12"))
+		        	Directory.CreateDirectory(Shared.ConfigGalleriesPath("") + "/12");
 				
-				if (!Directory.Exists(Shared.ConfigGalleriesPath("") + "\\24"))
-		        	Directory.CreateDirectory(Shared.ConfigGalleriesPath("") + "\\24");
+				if (!Directory.Exists(Shared.ConfigGalleriesPath("") + "/24"))
+		        	Directory.CreateDirectory(Shared.ConfigGalleriesPath("") + "/24");
 			}
 		     
 		    // Only cleared when Split is off; with Split on SplitDir keeps whatever value it had.

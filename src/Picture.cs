@@ -3,6 +3,7 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using ExifMetadata;
 
 namespace PhotoMarathon
 {
@@ -60,8 +61,8 @@ namespace PhotoMarathon
 				File.Copy(_fileName, _tofullpathname);
 				_participant.AddPicture(this);
 				PhotoMarathon.WriteStatus(
-				 Translate.Shared.Translate("MainWindow.ParticipantNumber") + _participant.participantNumber.ToString() + " - " +
-				 _fileName + " " + Translate.Shared.Translate("Participant.FileLoaded"), Color.Black);
+				 Shared.Translate("MainWindow.ParticipantNumber") + _participant.participantNumber.ToString() + " - " +
+				 _fileName + " " + Shared.Translate("Participant.FileLoaded"), Color.Black);
 			}
 			catch (Exception ex)
 			{
@@ -148,15 +149,11 @@ namespace PhotoMarathon
 		}
 
 		/// <summary>
-		/// Sorting by EXIF DateTime. Any comparison where this picture is later than the other
-		/// marks the participant's list as reordered, which the validation report then flags.
+		/// Sorting by EXIF DateTime.
 		/// </summary>
 		public int CompareTo(object obj)
 		{
 			Picture otherPicture = (Picture)obj;
-			int compareResult = this.PictureExif.DateTime.CompareTo(otherPicture.PictureExif.DateTime);
-			if (compareResult > 0)
-				_participant.ListOrderChanged = true;
 			return this.PictureExif.DateTime.CompareTo(otherPicture.PictureExif.DateTime);
 		}
 	}

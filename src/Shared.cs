@@ -13,7 +13,7 @@ namespace PhotoMarathon
         /// Built from the executable's folder, so the settings file is found wherever the program
         /// is started from.
         /// </summary>
-        static string _ConfigFileName = ConfigApplicationPath + "\\ConfigFiles\\photomarathon.xml";
+        static string _ConfigFileName = ConfigApplicationPath + "/ConfigFiles/photomarathon.xml";
         /// <summary>
         /// A bare file name, so the error log goes to the current working directory, not the
         /// application folder.
@@ -99,7 +99,7 @@ namespace PhotoMarathon
 
         public static string ConfigApplicationPath
         {
-            get { return Path.GetDirectoryName(Application.ExecutablePath) + "\\"; }
+            get { return Path.GetDirectoryName(Application.ExecutablePath) + "/"; }
         }
 
 
@@ -388,7 +388,7 @@ namespace PhotoMarathon
             {
                 // Loads the language file named by the configured language, e.g. Language_en.xml
                 // for "en".
-                xmlLanguageDoc.Load(ConfigApplicationPath + "TranslationFiles\\Language_" + ConfigLanguage + ".xml");
+                xmlLanguageDoc.Load(ConfigApplicationPath + "TranslationFiles/Language_" + ConfigLanguage + ".xml");
                 // The term goes into the XPath inside single quotes, so an id containing an
                 // apostrophe finds no node and gives the error text.
                 XmlNode xmlTerm = xmlLanguageDoc.SelectSingleNode("Language/Terms/Term[@id='" + termToTranslate + "']");
@@ -409,7 +409,7 @@ namespace PhotoMarathon
             {
                 // Searches every subfolder of the drive, so pictures in nested camera folders are
                 // counted too.
-                String[] files = Directory.GetFiles(selectedDrive + "\\", "*.jpg", SearchOption.AllDirectories);
+                String[] files = Directory.GetFiles(selectedDrive + "/", "*.jpg", SearchOption.AllDirectories);
                 long i = files.Length;
                 return i;
             }
@@ -430,7 +430,7 @@ namespace PhotoMarathon
             try
             {
                 XmlDocument xDoc = new XmlDocument();
-                xDoc.Load(ConfigApplicationPath + "ConfigFiles\\participants.xml");
+                xDoc.Load(ConfigApplicationPath + "ConfigFiles/participants.xml");
                 XmlElement root = xDoc.DocumentElement;
                 XmlNodeList tests = root.SelectNodes("test");
 
@@ -463,7 +463,7 @@ namespace PhotoMarathon
             XmlDocument themesDoc = new XmlDocument();
             try
             {
-                themesDoc.Load(ConfigApplicationPath + "ConfigFiles\\Themes.xml");
+                themesDoc.Load(ConfigApplicationPath + "ConfigFiles/Themes.xml");
 
                 // Finds theme elements at any depth of the file, in document order.
                 XmlNodeList tmlist = themesDoc.GetElementsByTagName("theme");

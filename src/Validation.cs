@@ -18,32 +18,31 @@ namespace PhotoMarathon
 			// StreamWriter overwrites any existing validation.txt, so each run replaces the
 			// earlier report.
 			validationFile = new StreamWriter(pLink.ParticipantPath + "validation.txt");
-			validationFile.WriteLine(Translate.Shared.Translate("Validation.ParticipantNumber"), pLink.participantNumber);
-			validationFile.WriteLine(Translate.Shared.Translate("Validation.Started"), DateTime.Now, pLink.actualDateTime);
+			validationFile.WriteLine(Shared.Translate("Validation.ParticipantNumber"), pLink.participantNumber);
+			validationFile.WriteLine(Shared.Translate("Validation.Started"), DateTime.Now, pLink.actualDateTime);
 			validationFile.WriteLine(new String('-', 120));
 
 			ValidatePictures();
 
 			validationFile.WriteLine(new String('-', 120));
-			validationFile.WriteLine(Translate.Shared.Translate("Validation.Ended"), DateTime.Now);
+			validationFile.WriteLine(Shared.Translate("Validation.Ended"), DateTime.Now);
 			validationFile.Close();
 		}
 
 		private void ValidatePictures()
 		{
-			// ListOrderChanged is set by Picture.CompareTo during sorting, so this is only
-			// meaningful after the participant's pictures were sorted.
+			// ListOrderChanged is set by the participant when sorting changed the card's order.
 			if (pLink.ListOrderChanged && Rule.sortByDateTime)
 			{
 				validationFile.WriteLine(new String('*', 120));
-				validationFile.WriteLine(Translate.Shared.Translate("Validation.OrderChanged"));
+				validationFile.WriteLine(Shared.Translate("Validation.OrderChanged"));
 				validationFile.WriteLine(new String('*', 120));
 			}
 			if (pLink.ParticipantPictures.Count < Rule.minPictures && Rule.WarningNumberOfPictures)
-				validationFile.WriteLine(Translate.Shared.Translate("Validation.MinPictures"), pLink.ParticipantPictures.Count);
+				validationFile.WriteLine(Shared.Translate("Validation.MinPictures"), pLink.ParticipantPictures.Count);
 
 			if (pLink.ParticipantPictures.Count > Rule.maxPictures && Rule.WarningNumberOfPictures)
-				validationFile.WriteLine(Translate.Shared.Translate("Validation.MaxPictures"), pLink.ParticipantPictures.Count, Rule.maxPictures);
+				validationFile.WriteLine(Shared.Translate("Validation.MaxPictures"), pLink.ParticipantPictures.Count, Rule.maxPictures);
 
 			if (Rule.SuspiciousSoftware)
 				ValidateSoftware();
@@ -55,9 +54,10 @@ namespace PhotoMarathon
 				ValidateDateRange();
 
 			if (Rule.validateCamera && !ValidateCameraModel())
-				validationFile.WriteLine(Translate.Shared.Translate("Validation.Camera"), pLink.ParticipantPictures.Count);
+				validationFile.WriteLine(Shared.Translate("Validation.Camera"), pLink.ParticipantPictures.Count);
 
-			ValidateEachPicture();
+			if (Rule.validateThemeBeforeAfter)
+				ValidateEachPicture();
 		}
 		private void ValidateSoftware()
 		{
@@ -68,7 +68,7 @@ namespace PhotoMarathon
 			foreach (Picture picture in pLink.ParticipantPictures)
 			{
 				if (Array.IndexOf(knowSoftware, picture.PictureExif.Software.Trim()) == -1)
-					validationFile.WriteLine(Translate.Shared.Translate("Validation.Software"), picture.NewFileName, picture.PictureExif.Software);
+					validationFile.WriteLine(Shared.Translate("Validation.Software"), picture.NewFileName, picture.PictureExif.Software);
 			}
 		}
 		private void ValidateDates()
@@ -79,7 +79,7 @@ namespace PhotoMarathon
 				if (!((picture.PictureExif.DateTime == picture.PictureExif.DateTimeDigitized)
 					&& (picture.PictureExif.DateTime == picture.PictureExif.DateTimeOriginal)
 					&& (picture.PictureExif.DateTimeOriginal == picture.PictureExif.DateTimeDigitized)))
-					validationFile.WriteLine(Translate.Shared.Translate("Validation.DateDifference"), picture.NewFileName);
+					validationFile.WriteLine(Shared.Translate("Validation.DateDifference"), picture.NewFileName);
 			}
 		}
 		private void ValidateDateRange()
@@ -87,7 +87,7 @@ namespace PhotoMarathon
 			foreach (Picture picture in pLink.ParticipantPictures)
 			{
 				if (!((picture.PictureExif.DateTime >= Rule.startDateTime) && (picture.PictureExif.DateTime <= Rule.endDateTime)))
-					validationFile.WriteLine(Translate.Shared.Translate("Validation.DateRange"), picture.NewFileName, picture.PictureExif.DateTime);
+					validationFile.WriteLine(Shared.Translate("Validation.DateRange"), picture.NewFileName, picture.PictureExif.DateTime);
 			}
 		}
 		/// <summary>
@@ -124,7 +124,7 @@ namespace PhotoMarathon
 						picture.PictureExif.DateTime <= ((Shared.ThemeStruct)themes[counter]).ThemeBefore))
 					{
 						validationFile.WriteLine(
-							Translate.Shared.Translate("Validation.ThemeDateRange"),
+							Shared.Translate("Validation.ThemeDateRange"),
 							picture.NewFileName,
 							picture.PictureExif.DateTime,
 							((Shared.ThemeStruct)themes[counter]).ThemeAfter,
