@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using PhotoMarathon;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
