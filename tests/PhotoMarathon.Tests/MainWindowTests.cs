@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -31,8 +32,12 @@ namespace PhotoMarathon.Tests
             MainWindow window = new MainWindow();
             window.Show();
             Find<RadioButton>(window, "radioButton24").Checked = true;
+            Label loading = Find<Label>(window, "labelLoading");
+            var counts = new List<string>();
+            loading.TextChanged += (sender, e) => counts.Add(loading.Text);
             using (LoadCard(Card(1, 2, 3), "7", window))
             {
+                Assert.Equal(new[] { "Cards loading: 1", "Cards loading: 0" }, counts);
                 Assert.Equal(3, Directory.GetFiles(Pictures + "24/0007", "*.jpg").Length);
                 Assert.Contains("Participant 7 - all pictures loaded", Find<RichTextBox>(window, "richTextBoxStatus").Text);
                 Assert.Equal("", Find<TextBox>(window, "textBoxParticipant").Text);
