@@ -117,7 +117,12 @@ namespace PhotoMarathon
                 photoMarathon.SplitDir = radioButton12.Checked ? "12/" : "24/";
             textBoxParticipant.Enabled = false;
             DateTime actualDateTime = dateTimePicker.Value;
-            new Thread(() => new Participant(participantNumber, actualDateTime, photoMarathon)).Start();
+            // A failed load is shown in red instead of ending the program from this thread.
+            new Thread(() =>
+            {
+                try { new Participant(participantNumber, actualDateTime, photoMarathon); }
+                catch (Exception ex) { PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + participantNumber + " - " + ex.Message, Color.Red); }
+            }).Start();
         }
 
         private void toolStripMenuItemConfiguration_Click(object sender, EventArgs e)

@@ -74,74 +74,86 @@ namespace PhotoMarathon
         #region Constructor
         public Participant(long ParticipantNumber, DateTime overriddenDateTime, PhotoMarathon photoMarathon)
         {
-            // The loading counter goes up here and down again at the end, so any exception in
-            // between leaves it raised.
+            // The loading counter goes up here and down again in the finally block, so it also
+            // drops when loading fails.
             PhotoMarathon.ChgLoading(1);
             PhotoMarathon.ChangeStartButtonStatus(false);
 
-            #region Parameters
-            _participantNumber = ParticipantNumber;
-            // Pads to at least four digits: 7 becomes "0007". Numbers above 9999 keep all their
-            // digits.
-            _participantNumberString = String.Format("{0:0000}", participantNumber);
-
-
-            _actualDateTime = overriddenDateTime;
-
-            _photomarathon = photoMarathon;
-            // The folder name is the padded number, so participant 7 lands in ".../0007/".
-            _participantPath = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/";
-            #endregion
-
-
-            // Se om der skal laves delmapper
-            // som skal bruges til andre tiltag
-            createParticipantDir();
-
-            // Gem hvert enkelt billede som et Picture-objekt, som indeholder alle informationer om billedet
-
-            loadPictures();
-
-            PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + _participantNumber + " - " + Shared.Translate("General.Renaming"), Color.Black);
-
-            // Renaming and validation are skipped when the card holds no JPEG files.
-            if (ParticipantPictures.Count > 0)
+            try
             {
-                #region RuleSortByDateTime
-                // Sorting happens before renaming, so the sequence numbers in $S follow the sorted
-                // order.
-                if (Rule.sortByDateTime)
+                #region Parameters
+                _participantNumber = ParticipantNumber;
+                // Pads to at least four digits: 7 becomes "0007". Numbers above 9999 keep all their
+                // digits.
+                _participantNumberString = String.Format("{0:0000}", participantNumber);
+
+
+                _actualDateTime = overriddenDateTime;
+
+                _photomarathon = photoMarathon;
+                // The folder name is the padded number, so participant 7 lands in ".../0007/".
+                _participantPath = Shared.ConfigPicturesPath(photomarathon.SplitDir) + participantNumberString + "/";
+                #endregion
+
+
+                // Se om der skal laves delmapper
+                // som skal bruges til andre tiltag
+                createParticipantDir();
+
+                // Gem hvert enkelt billede som et Picture-objekt, som indeholder alle informationer om billedet
+
+                loadPictures();
+
+                PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + _participantNumber + " - " + Shared.Translate("General.Renaming"), Color.Black);
+
+                // Renaming and validation are skipped when the card holds no JPEG files.
+                if (ParticipantPictures.Count > 0)
                 {
-                    _participantPictures.Sort();
-                    // The list counts as reordered only when the dates no longer come in the card's order.
-                    for (int i = 0; i < _participantPictures.Count; i++)
-                        if (((Picture)_participantPictures[i]).PictureExif.DateTime != ((Picture)_participantPicturesOriginalOrder[i]).PictureExif.DateTime)
-                            _listOrderChanged = true;
+                    #region RuleSortByDateTime
+                    // Sorting happens before renaming, so the sequence numbers in $S follow the sorted
+                    // order.
+                    if (Rule.sortByDateTime)
+                    {
+                        _participantPictures.Sort();
+                        // The list counts as reordered only when the dates no longer come in the card's order.
+                        for (int i = 0; i < _participantPictures.Count; i++)
+                            if (((Picture)_participantPictures[i]).PictureExif.DateTime != ((Picture)_participantPicturesOriginalOrder[i]).PictureExif.DateTime)
+                                _listOrderChanged = true;
+                    }
+                    #endregion
+
+                    renameFiles();
+
+                    #region Validering
+                    validation = new Validation(this);
+                    #endregion
                 }
-                #endregion
 
-                renameFiles();
+                PhotoMarathon.ChangeStartButtonStatus(true);
+                PhotoMarathon.ChangeParticipantTextbox(true);
 
-                #region Validering
-                validation = new Validation(this);
-                #endregion
+                PhotoMarathon.ResetParticipant();
+                PhotoMarathon.WriteStatus(Shared.Translate("General.Next"), Color.Red);
+
+
+                // Create Thumbs
+                if (Rule.createThumbs == true)
+                {
+                    PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + _participantNumber + " - " + Shared.Translate("General.CreateThumbs"), Color.Black);
+                    createThumbs();
+                }
             }
-
-            PhotoMarathon.ChangeStartButtonStatus(true);
-            PhotoMarathon.ChangeParticipantTextbox(true);
-
-            PhotoMarathon.ResetParticipant();
-            PhotoMarathon.WriteStatus(Shared.Translate("General.Next"), Color.Red);
-
-
-            // Create Thumbs
-            if (Rule.createThumbs == true)
+            catch
             {
-                PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + _participantNumber + " - " + Shared.Translate("General.CreateThumbs"), Color.Black);
-                createThumbs();
+                // A failed load gives back the Start button and the number box.
+                PhotoMarathon.ChangeStartButtonStatus(true);
+                PhotoMarathon.ChangeParticipantTextbox(true);
+                throw;
             }
-            
-            PhotoMarathon.ChgLoading(-1);
+            finally
+            {
+                PhotoMarathon.ChgLoading(-1);
+            }
         }
 
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,6 +43,13 @@ namespace PhotoMarathon.Tests
                 Assert.Contains("Participant 7 - all pictures loaded", Find<RichTextBox>(window, "richTextBoxStatus").Text);
                 Assert.Equal("", Find<TextBox>(window, "textBoxParticipant").Text);
                 Assert.Empty(Answered);
+
+                // The same card again cannot be renamed over the first one: the failure is shown
+                // and the window is ready for the next card.
+                LoadCard(Card(1, 2, 3), "7", window);
+                Assert.Equal(new[] { "Cards loading: 1", "Cards loading: 0", "Cards loading: 1", "Cards loading: 0" }, counts);
+                Assert.True(Find<Button>(window, "buttonStart").Enabled);
+                Assert.Equal(Color.Red, Find<RichTextBox>(window, "richTextBoxStatus").SelectionColor);
             }
         }
 
