@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml;
@@ -190,12 +191,12 @@ namespace PhotoMarathon
 		            // Written as dd-MM-yyyy HH:mm:ss with a 24-hour clock, e.g. 05-06-2010
 		            // 14:30:00, to match the format stated in the file's header comment. Seconds
 		            // come from the picker value even though the picker shows only minutes.
-		            xmlt.WriteAttributeString("value", this.dateTimePickerStart.Value.ToString("dd-MM-yyyy HH:mm:ss"));
+		            xmlt.WriteAttributeString("value", this.dateTimePickerStart.Value.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture));
 		            xmlt.WriteEndElement();
 		            xmlt.WriteComment("End date and time of the photo marathon");
 					xmlt.WriteStartElement("rule", "");
 		            xmlt.WriteAttributeString("id", "endDateTime");
-		            xmlt.WriteAttributeString("value", this.dateTimePickerEnd.Value.ToString("dd-MM-yyyy HH:mm:ss"));
+		            xmlt.WriteAttributeString("value", this.dateTimePickerEnd.Value.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture));
 		            xmlt.WriteEndElement();
 		            xmlt.WriteComment("Validate if same camera is used for all pictures");
 					xmlt.WriteStartElement("rule", "");

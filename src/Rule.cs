@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace PhotoMarathon
@@ -37,8 +38,8 @@ namespace PhotoMarathon
                 SuspiciousDates = Active(rulesDoc, "SuspiciousDates");
                 SuspiciousSoftware = Active(rulesDoc, "SuspiciousSoftware");
                 DateRange = Active(rulesDoc, "DateRange");
-                startDateTime = DateTime.ParseExact(Value(rulesDoc, "startDateTime"), "dd-MM-yyyy HH:mm:ss", null);
-                endDateTime = DateTime.ParseExact(Value(rulesDoc, "endDateTime"), "dd-MM-yyyy HH:mm:ss", null);
+                startDateTime = DateTime.ParseExact(Value(rulesDoc, "startDateTime"), "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                endDateTime = DateTime.ParseExact(Value(rulesDoc, "endDateTime"), "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                 validateCamera = Active(rulesDoc, "validateCamera");
                 sortByDateTime = Active(rulesDoc, "sortByDateTime");
                 validateThemeBeforeAfter = Active(rulesDoc, "validateThemeBeforeAfter");

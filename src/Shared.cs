@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
@@ -478,10 +479,10 @@ namespace PhotoMarathon
                 {
                     ThemeStruct theme;
                     theme.ThemeId = tmRule.Attributes["value"].Value;
-                    // The format must match exactly, e.g. "05-06-2024 14:00:00". With a null
-                    // provider the current culture is used.
-                    theme.ThemeAfter = DateTime.ParseExact(tmRule.Attributes["after"].Value, "dd-MM-yyyy HH:mm:ss", null);
-                    theme.ThemeBefore = DateTime.ParseExact(tmRule.Attributes["before"].Value, "dd-MM-yyyy HH:mm:ss", null);
+                    // The format must match exactly, e.g. "05-06-2024 14:00:00", whatever the
+                    // computer's culture.
+                    theme.ThemeAfter = DateTime.ParseExact(tmRule.Attributes["after"].Value, "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    theme.ThemeBefore = DateTime.ParseExact(tmRule.Attributes["before"].Value, "dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
                     _Themes.Add(i, theme);
                     i++;

@@ -49,6 +49,8 @@ namespace PhotoMarathon.Tests
         [Fact]
         public void ValidationReportNamesEachBrokenRule()
         {
+            // Theme windows are read the same way under a culture with another calendar.
+            UseCulture("th-TH");
             Rule.minPictures = 3;
             Rule.maxPictures = 1;
             LoadCard(Card(1, 5), "7").Dispose();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -26,6 +27,7 @@ namespace PhotoMarathon.Tests
         private readonly Queue<string> answers = new Queue<string>();
         private readonly System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly Dictionary<string, byte[]> saved;
+        private readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
         protected Harness()
         {
@@ -55,10 +57,18 @@ namespace PhotoMarathon.Tests
         public void Dispose()
         {
             answerer.Dispose();
+            CultureInfo.CurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = null;
             foreach (var file in saved)
                 File.WriteAllBytes(file.Key, file.Value);
             typeof(Rule).TypeInitializer.Invoke(null, null);
             Directory.Delete(Root, true);
+        }
+
+        /// <summary>Runs the rest of the test, and the threads it starts, under the named culture.</summary>
+        protected static void UseCulture(string name)
+        {
+            CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(name);
         }
 
         protected void Answer(params string[] buttons)

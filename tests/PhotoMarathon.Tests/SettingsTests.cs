@@ -46,6 +46,8 @@ namespace PhotoMarathon.Tests
         [Fact]
         public void RulesDialogShowsAndSavesTheRules()
         {
+            // Dates are read and written the same way under a culture with another calendar.
+            UseCulture("th-TH");
             using (FormMaintainRules dialog = new FormMaintainRules())
             {
                 dialog.Show();
