@@ -124,6 +124,9 @@ namespace PhotoMarathon
 
             if (MessageBox.Show(Shared.Translate("General.Sure"), Shared.Translate("General.Sure"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
+                // With no language selected the stored one is kept; it is read before the old
+                // file is deleted.
+                object language = comboBoxLanguage.SelectedItem ?? Shared.ConfigLanguage;
                 try
                 {
                     // File.Delete does nothing when the file does not exist, so this only fails on
@@ -144,9 +147,7 @@ namespace PhotoMarathon
                 textWriter.WriteStartElement("photomarathon");
 
                 textWriter.WriteStartElement("language", "");
-                // SelectedItem is null when no language file was found, which makes ToString throw
-                // after the old file is already deleted.
-                textWriter.WriteString(comboBoxLanguage.SelectedItem.ToString());
+                textWriter.WriteString(language.ToString());
                 textWriter.WriteEndElement();
 
                 textWriter.WriteStartElement("maxbeforeload", "");

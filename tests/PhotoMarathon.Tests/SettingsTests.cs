@@ -20,6 +20,8 @@ namespace PhotoMarathon.Tests
                 Find<TextBox>(dialog, "textBoxPictures").Text = Root + "Other";
                 Find<TextBox>(dialog, "textBoxThumbSize").Text = "120";
                 Find<CheckBox>(dialog, "checkBoxSplit").Checked = true;
+                // With no language selected the stored language is kept.
+                Find<ComboBox>(dialog, "comboBoxLanguage").SelectedIndex = -1;
                 Answer("Yes");
                 Find<Button>(dialog, "buttonSave").PerformClick();
             }
@@ -27,6 +29,7 @@ namespace PhotoMarathon.Tests
             Assert.Equal(Root + "Other/12/", Shared.ConfigPicturesPath("12/"));
             Assert.Equal(120, Shared.ConfigThumbPixels);
             Assert.Equal(30, Shared.MaxBeforeLoad);
+            Assert.Equal("en", Shared.ConfigLanguage);
         }
 
         [Fact]
