@@ -74,8 +74,8 @@ namespace PhotoMarathon
 		/// <summary>
 		/// Scales so the longer side equals newSize, keeping the aspect ratio; images already
 		/// within newSize keep their size. Example: 4000x3000 with newSize 200 gives a ratio of
-		/// 1.333 and a size of 200x150. All errors are swallowed, so a failed thumbnail leaves no
-		/// file and no message.
+		/// 1.333 and a size of 200x150. A failed thumbnail is written to the error file and leaves
+		/// no file; the other pictures still get theirs.
 		/// </summary>
 		public void CreateThumbnail(string fromFile, string toFile, int newSize)
 		{
@@ -145,7 +145,10 @@ namespace PhotoMarathon
 				outputImage.Dispose();
 
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				Shared.WriteErrorFile(ex);
+			}
 		}
 
 		/// <summary>

@@ -153,7 +153,7 @@ namespace PhotoMarathon
                 w.WriteLine();
                 w.WriteLine();
                 w.Write(new string('*', 20));
-                w.Write(DateTime.Today.ToString() + "*** Error below this line");
+                w.Write(DateTime.Now.ToString() + "*** Error below this line");
                 w.Write(new string('*', 20));
 
                 w.WriteLine(ex.ToString());

@@ -22,11 +22,18 @@ namespace PhotoMarathon
 			validationFile.WriteLine(Shared.Translate("Validation.Started"), DateTime.Now, pLink.actualDateTime);
 			validationFile.WriteLine(new String('-', 120));
 
-			ValidatePictures();
+			try
+			{
+				ValidatePictures();
 
-			validationFile.WriteLine(new String('-', 120));
-			validationFile.WriteLine(Shared.Translate("Validation.Ended"), DateTime.Now);
-			validationFile.Close();
+				validationFile.WriteLine(new String('-', 120));
+				validationFile.WriteLine(Shared.Translate("Validation.Ended"), DateTime.Now);
+			}
+			finally
+			{
+				// Closed also when a check fails, so what was written is kept.
+				validationFile.Close();
+			}
 		}
 
 		private void ValidatePictures()
