@@ -49,7 +49,7 @@ namespace PhotoMarathon.Tests
                 LoadCard(Card(1, 2, 3), "7", window);
                 Assert.Equal(new[] { "Cards loading: 1", "Cards loading: 0", "Cards loading: 1", "Cards loading: 0" }, counts);
                 Assert.True(Find<Button>(window, "buttonStart").Enabled);
-                Assert.Equal(Color.Red, Find<RichTextBox>(window, "richTextBoxStatus").SelectionColor);
+                Wait(() => Find<RichTextBox>(window, "richTextBoxStatus").SelectionColor == Color.Red);
             }
         }
 
