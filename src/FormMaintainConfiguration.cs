@@ -97,7 +97,7 @@ namespace PhotoMarathon
                 // NullReferenceException that the catch logs and rethrows.
                 xmlNode = xmlBaseNode.Item(0);
                 xmlNodeValue = xmlNode.ChildNodes[0];
-                configValue = xmlNodeValue.InnerText.ToString().Trim();
+                configValue = xmlNodeValue.InnerText.Trim();
 
                 return configValue;
             }
@@ -151,11 +151,11 @@ namespace PhotoMarathon
                 textWriter.WriteEndElement();
 
                 textWriter.WriteStartElement("maxbeforeload", "");
-                textWriter.WriteString(textBoxMax.Text.ToString());
+                textWriter.WriteString(textBoxMax.Text);
                 textWriter.WriteEndElement();
 
                 textWriter.WriteStartElement("renameto", "");
-                textWriter.WriteString(textBoxRename.Text.ToString());
+                textWriter.WriteString(textBoxRename.Text);
                 textWriter.WriteEndElement();
 
                 // Paths are stored with a trailing slash so callers can append file and folder
@@ -211,7 +211,7 @@ namespace PhotoMarathon
             DialogResult result = folderBrowserDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                textBoxPictures.Text = folderBrowserDialog1.SelectedPath.ToString();
+                textBoxPictures.Text = folderBrowserDialog1.SelectedPath;
                 if (!textBoxPictures.Text.EndsWith("/"))
                     textBoxPictures.Text = textBoxPictures.Text + "/";
             }
@@ -223,7 +223,7 @@ namespace PhotoMarathon
             DialogResult result = folderBrowserDialog1.ShowDialog();
             if (result == DialogResult.OK)
             {
-                textBoxGalleries.Text = folderBrowserDialog1.SelectedPath.ToString();
+                textBoxGalleries.Text = folderBrowserDialog1.SelectedPath;
                 if (!textBoxGalleries.Text.EndsWith("/"))
                     textBoxGalleries.Text = textBoxGalleries.Text + "/";
             }

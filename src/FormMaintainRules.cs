@@ -158,12 +158,12 @@ namespace PhotoMarathon
 		            xmlt.WriteAttributeString("id", "minPictures");
 		            // Written as typed; validateInput has already checked that it parses as a
 		            // short.
-		            xmlt.WriteAttributeString("value", this.textBoxMinPics.Text.ToString());
+		            xmlt.WriteAttributeString("value", this.textBoxMinPics.Text);
 		            xmlt.WriteEndElement();
 		            xmlt.WriteComment("Maximim number of pictures");
 		            xmlt.WriteStartElement("rule", "");
 		            xmlt.WriteAttributeString("id", "maxPictures");
-		            xmlt.WriteAttributeString("value", this.textBoxMaxPics.Text.ToString());
+		            xmlt.WriteAttributeString("value", this.textBoxMaxPics.Text);
 		            xmlt.WriteEndElement();
 		            xmlt.WriteComment("Show a warning, if the number of pictures on the card is larger than MaxPictures or less than MinPictures");
 		            xmlt.WriteStartElement("rule", "");

@@ -179,7 +179,7 @@ namespace PhotoMarathon
             try
             {
                 configBase.Load(_ConfigFileName);
-                retValue = configBase.SelectSingleNode("photomarathon/language").InnerText.ToString();
+                retValue = configBase.SelectSingleNode("photomarathon/language").InnerText;
             }
             catch (Exception ex)
             {
@@ -195,7 +195,7 @@ namespace PhotoMarathon
             try
             {
                 configBase.Load(_ConfigFileName);
-                retValue = configBase.SelectSingleNode("photomarathon/picturespath").InnerText.ToString();
+                retValue = configBase.SelectSingleNode("photomarathon/picturespath").InnerText;
             }
             catch (Exception ex)
             {
@@ -333,7 +333,7 @@ namespace PhotoMarathon
             try
             {
                 configBase.Load(_ConfigFileName);
-                retValue = configBase.SelectSingleNode("photomarathon/galleriespath").InnerText.ToString();
+                retValue = configBase.SelectSingleNode("photomarathon/galleriespath").InnerText;
             }
             catch (Exception ex)
             {
@@ -353,7 +353,7 @@ namespace PhotoMarathon
             try
             {
                 configBase.Load(_ConfigFileName);
-                retValue = configBase.SelectSingleNode("photomarathon/thumbpath").InnerText.ToString();
+                retValue = configBase.SelectSingleNode("photomarathon/thumbpath").InnerText;
             }
             catch (Exception ex)
             {
