@@ -186,7 +186,7 @@ namespace PhotoMarathon
                 foreach (string fil in _fileCollection)
                 {
                     // Each Picture receives this participant. The object is not stored here.
-                    Picture pict = new Picture(fil, this);
+                    new Picture(fil, this);
                 }
                 PhotoMarathon.WriteStatus(Shared.Translate("MainWindow.ParticipantNumber") + _participantNumber + " - " + Shared.Translate("Participant.FilesLoaded"), Color.Black);
             }

@@ -411,8 +411,7 @@ namespace PhotoMarathon
                 // Searches every subfolder of the drive, so pictures in nested camera folders are
                 // counted too.
                 String[] files = Directory.GetFiles(selectedDrive + "/", "*.jpg", SearchOption.AllDirectories);
-                long i = files.Length;
-                return i;
+                return files.Length;
             }
             catch (Exception ex)
             {
